@@ -46,7 +46,7 @@ namespace AlibabaSDK.Api
                 foreach (KeyValuePair<string, object> oItem in lstParam)
                 {
                     oUrl += ExtendUtil.IsNullOrEmpty(oUrl) ? "?" : "&";
-                    var t1 = oItem.Value.GetType();
+                    var t1 = oItem.Value?.GetType() ?? typeof(object);
 
                     //非基础类型
                     if ("string,long,int,douber,decimal".Contains(t1.Name.ToLower()))
@@ -96,7 +96,7 @@ namespace AlibabaSDK.Api
             List<string> lst = new List<string>();
             foreach (var item in paramDic)
             {
-                var t1 = item.Value.GetType();
+                var t1 = item.Value?.GetType() ?? typeof(object);
                 //非基础类型
                 if ("string,long,int,douber,decimal".Contains(t1.Name.ToLower()))
                 {

@@ -114,6 +114,41 @@ namespace AlibabaSDK.Domain
         public decimal sumProductPayment { get; set; }
         public bool stepPayAll { get; set; }
     }
+    /// <summary>
+    /// Delivery address of the order as the buyer gave it.
+    /// </summary>
+    public class NativeLogistics
+    {
+        public string contactPerson { get; set; }
+        public string mobile { get; set; }
+        public string telephone { get; set; }
+        public string province { get; set; }
+        public string city { get; set; }
+        public string area { get; set; }
+        public string areaCode { get; set; }
+        public string address { get; set; }
+        public string zip { get; set; }
+    }
+
+    /// <summary>
+    /// One order line. subItemID is the order entry id that the refund and logistics requests
+    /// take as orderEntryIds.
+    /// </summary>
+    public class ProductItemsItem
+    {
+        public long productID { get; set; }
+        public string name { get; set; }
+        public string specId { get; set; }
+        public long skuID { get; set; }
+        public long subItemID { get; set; }
+        public decimal quantity { get; set; }
+        public decimal price { get; set; }
+        public decimal itemAmount { get; set; }
+        public string unit { get; set; }
+        public string status { get; set; }
+        public List<TradeSkuInfosItem> skuInfos { get; set; }
+    }
+
     public class TradeSkuInfosItem
     {
         public string name { get; set; }

@@ -88,6 +88,11 @@ namespace AlibabaSDK.Domain
         public string value { get; set; }
     }
 
+    public class DRALETRAProductDetailDomainProInfoImage
+    {
+        public List<string> images { get; set; }
+    }
+
     public class DRALETRAProductDetailDomainProInfoIntelligenInfo
     {
         public List<string> descriptionImages { get; set; }
