@@ -133,7 +133,7 @@ namespace GatewayStub
             return prm.TryGetValue(key, out string v) && v != "null" ? v : null;
         }
 
-        // A long parameter: the library sends longs as their JSON text.
+        // A number parameter: sent as a long's JSON text, or as a string holding the number.
         static long Number(Dictionary<string, string> prm, string key)
         {
             return long.TryParse(Text(prm, key), out long v) ? v : 0;

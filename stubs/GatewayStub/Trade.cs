@@ -25,15 +25,16 @@ namespace GatewayStub
             public string Status = "waitbuyerpay";
             public JToken Address;
             public List<Line> Lines = new List<Line>();
-            public long Freight;
             public DateTime Created = DateTime.Now;
-            public string CloseReason, CloseRemark, RefundStatus, RefundId;
+            public string CloseReason, CloseRemark;
+            public Refund Refund;
             public long Goods => Lines.Sum(l => l.Amount);
+            public long Freight => Gateway.Freight(Lines.Select(l => l.Product));
         }
 
         class Refund
         {
-            public Order Order;
+            public string Id;
             public string Status = "waitselleragree";
             public string FreightBill;
         }
@@ -111,7 +112,6 @@ namespace GatewayStub
                 return new { success = false, result = new { success = false, code = "order.noLine", message = "no line could be ordered", failedOfferList = failed } };
             }
             order.Id = ++lastId;
-            order.Freight = Freight(order.Lines.Select(l => l.Product));
             orders[order.Id] = order;
             return new
             {
@@ -127,7 +127,7 @@ namespace GatewayStub
 
         object OrderDetail(Dictionary<string, string> prm)
         {
-            long.TryParse(Text(prm, "orderId"), out long id);
+            long id = Number(prm, "orderId");
             var order = FindOrder(id);
             if (order == null)
             {
@@ -149,8 +149,8 @@ namespace GatewayStub
                         createTime = order.Created.ToString("yyyy-MM-dd HH:mm:ss"),
                         closeReason = order.CloseReason,
                         closeRemark = order.CloseRemark,
-                        refundStatus = order.RefundStatus,
-                        refundId = order.RefundId,
+                        refundStatus = order.Refund?.Status,
+                        refundId = order.Refund?.Id,
                         receiverInfo = new
                         {
                             toFullName = (string)a?["fullName"],
@@ -191,7 +191,7 @@ namespace GatewayStub
 
         object CancelOrder(Dictionary<string, string> prm)
         {
-            long.TryParse(Text(prm, "tradeID"), out long id);
+            long id = Number(prm, "tradeID");
             var order = FindOrder(id);
             if (order == null || order.Status != "waitbuyerpay")
             {
@@ -242,11 +242,9 @@ namespace GatewayStub
             {
                 return ResultFail("payment.tooMuch", $"applyPayment is above the line's amount of {line.Amount}");
             }
-            string refundId = "TQ" + ++lastId;
-            refunds[refundId] = new Refund { Order = order };
-            order.RefundId = refundId;
-            order.RefundStatus = refunds[refundId].Status;
-            return new { success = true, result = new { success = true, code = "0", result = new { refundId } } };
+            order.Refund = new Refund { Id = "TQ" + ++lastId };
+            refunds[order.Refund.Id] = order.Refund;
+            return new { success = true, result = new { success = true, code = "0", result = new { refundId = order.Refund.Id } } };
         }
 
         object ReturnGoods(Dictionary<string, string> prm)
@@ -257,7 +255,7 @@ namespace GatewayStub
                 return new { success = false, result = new { success = false, errorCode = "refund.invalid", errorInfo = "unknown refundId or logisticsCompanyNo" } };
             }
             refund.FreightBill = Text(prm, "freightBill");
-            refund.Status = refund.Order.RefundStatus = "waitsellerreceive";
+            refund.Status = "waitsellerreceive";
             return new { success = true, result = new { success = true } };
         }
 
