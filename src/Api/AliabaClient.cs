@@ -51,7 +51,7 @@ namespace AlibabaSDK.Api
                     //非基础类型
                     if ("string,long,int,douber,decimal".Contains(t1.Name.ToLower()))
                     {
-                        oUrl += $"{oItem.Key}={oItem.Value}";
+                        oUrl += $"{oItem.Key}={ExtendUtil.ToUrlEncode(oItem.Value.ToString(), null)}";
                     }
                     else
                     {
@@ -116,6 +116,7 @@ namespace AlibabaSDK.Api
             }
             HMACSHA1 hmacSha1 = new HMACSHA1(keyByte);
             byte[] arr = hmacSha1.ComputeHash(Encoding.UTF8.GetBytes(sign));
+            hmacSha1.Dispose();
 
             return BitConverter.ToString(arr).Replace("-", "").ToUpper();
 
@@ -141,6 +142,7 @@ namespace AlibabaSDK.Api
             {
                 newStream = null;
                 Console.Write("连接服务器失败!");
+                throw;
             }
             newStream.Close();
             HttpWebResponse response;
@@ -152,6 +154,8 @@ namespace AlibabaSDK.Api
             catch (WebException wex)
             {
                 response = wex.Response as HttpWebResponse;
+                // No response at all (refused, timed out): the exception itself is the cause.
+                if (response == null) { throw; }
             }
 
             StreamReader sr = new StreamReader(response.GetResponseStream());

@@ -26,7 +26,7 @@ namespace AlibabaSDK.Request
             return ApiApiName;
         }
 		/// <summary>
-		/// All eight keys are always present. Unset longs go as 0 and unset strings as null.
+		/// All nine keys are always present. Unset longs go as 0, unset strings and lists as null.
 		/// </summary>
 		public Dictionary<string, object> GetParameters()
         {
@@ -62,6 +62,10 @@ namespace AlibabaSDK.Request
                             ,
                             {
                                 "goodsStatus", goodsStatus
+                            }
+                            ,
+                            {
+                                "orderEntryCountList", orderEntryCountList
                             }
 
                     };

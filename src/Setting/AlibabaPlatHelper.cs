@@ -24,6 +24,7 @@ namespace AlibabaSDK.Setting
             // throw.
             var key = new HMACSHA1(Encoding.UTF8.GetBytes(AlibabaApiSet.SignKey));
             byte[] pwByte = key.ComputeHash(Encoding.UTF8.GetBytes(content));
+            key.Dispose();
             // Upper-case hex with the dashes removed, so bytes 0x0A,0xFF give "0AFF". A SHA-1
             // digest always gives 40 characters.
             var test_sign_str = BitConverter.ToString(pwByte).Replace("-", "").ToUpper();

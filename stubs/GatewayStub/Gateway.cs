@@ -86,8 +86,8 @@ namespace GatewayStub
                 foreach (string pair in raw.Substring(q + 1).Split('&', StringSplitOptions.RemoveEmptyEntries))
                 {
                     int e = pair.IndexOf('=');
-                    string key = Uri.UnescapeDataString(e < 0 ? pair : pair.Substring(0, e));
-                    prm[key] = e < 0 ? "" : Uri.UnescapeDataString(pair.Substring(e + 1));
+                    string key = WebUtility.UrlDecode(e < 0 ? pair : pair.Substring(0, e));
+                    prm[key] = e < 0 ? "" : WebUtility.UrlDecode(pair.Substring(e + 1));
                 }
             }
             string[] parts = path.Split('/');

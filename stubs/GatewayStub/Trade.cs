@@ -242,6 +242,10 @@ namespace GatewayStub
             {
                 return ResultFail("payment.tooMuch", $"applyPayment is above the line's amount of {line.Amount}");
             }
+            if ((Json(prm, "orderEntryCountList") ?? new JArray()).Any(c => (long)c["id"] != line.SubItemId || (int)c["count"] > line.Quantity))
+            {
+                return ResultFail("count.invalid", $"orderEntryCountList names another entry or more than the line's {line.Quantity}");
+            }
             order.Refund = new Refund { Id = "TQ" + ++lastId };
             refunds[order.Refund.Id] = order.Refund;
             return new { success = true, result = new { success = true, code = "0", result = new { refundId = order.Refund.Id } } };

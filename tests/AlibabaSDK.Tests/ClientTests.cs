@@ -23,14 +23,15 @@ namespace AlibabaSDK.Tests
         }
 
         [Fact]
-        public void Execute_returns_the_ErrorObj_when_nothing_listens()
+        public void Execute_returns_the_ErrorObj_with_the_connect_failure_when_nothing_listens()
         {
-            AlibabaApiSet.G1OfficialUrl = $"http://127.0.0.1:{GatewayTest.FreePort()}/openapi";
+            int port = GatewayTest.FreePort();
+            AlibabaApiSet.G1OfficialUrl = $"http://127.0.0.1:{port}/openapi";
 
             var response = AliabaClient.Execute(new AlibabaLogisticsGetRequest(), "token");
 
             Assert.Equal("-32606", response.ErrorCode);
-            Assert.False(string.IsNullOrEmpty(response.ErrorMsg));
+            Assert.Contains($"127.0.0.1:{port}", response.ErrorMsg);
         }
     }
 }

@@ -112,6 +112,17 @@ namespace AlibabaSDK.Tests
         }
 
         [Fact]
+        public void A_cancel_remark_arrives_as_written()
+        {
+            var (orderId, _) = OrderAprons();
+
+            var response = AliabaClient.Execute(new AlibabaTradeCancelRequest { tradeID = orderId, cancelReason = "other", remark = "size & colour + gift 满减" }, Token);
+
+            Assert.True(response.Success);
+            Assert.Equal("size & colour + gift 满减", Detail(orderId).baseInfo.closeRemark);
+        }
+
+        [Fact]
         public void RefundReasons_for_a_goods_status()
         {
             var (orderId, entryId) = OrderAprons();
@@ -186,13 +197,17 @@ namespace AlibabaSDK.Tests
         }
 
         [Fact]
-        public void A_refund_above_the_line_amount_fails()
+        public void A_refund_above_the_line_amount_or_quantity_fails()
         {
             var (orderId, entryId) = OrderAprons();
+            var overCount = Refund(orderId, entryId, 100);
+            overCount.orderEntryCountList = new List<AlibabaCreateRefundRequest.AliRefundOrderEntryCountList> { new AlibabaCreateRefundRequest.AliRefundOrderEntryCountList { id = entryId, count = 3 } };
 
             var result = AliabaClient.Execute(Refund(orderId, entryId, 5001), Token).result;
+            var countResult = AliabaClient.Execute(overCount, Token).result;
 
             Assert.False(result.success);
+            Assert.Equal("count.invalid", countResult.code);
             Assert.Null(Detail(orderId).baseInfo.refundId);
         }
     }
