@@ -21,9 +21,8 @@ namespace AlibabaSDK.Request
         public string GetApiName()
         {
             string ApiBaseName = "com.alibaba.trade";
-            string ApiApiVersion = "2";
-            string ApiApiName = $"/param{ApiApiVersion}/1/{ApiBaseName}/alibaba.trade.createRefund";
-            return ApiApiName;
+            string ApiVersion = "2";
+            return $"/param{ApiVersion}/1/{ApiBaseName}/alibaba.trade.createRefund";
         }
 		/// <summary>
 		/// All nine keys are always present. Unset longs go as 0, unset strings and lists as null.

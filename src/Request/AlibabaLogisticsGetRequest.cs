@@ -18,9 +18,8 @@ namespace AlibabaSDK.Request
         public string GetApiName()
         {
             string ApiBaseName = "com.alibaba.logistics";
-            string ApiApiVersion = "2";
-            string ApiApiName = $"/param{ApiApiVersion}/1/{ApiBaseName}/alibaba.logistics.OpQueryLogisticCompanyList.offline";
-            return ApiApiName;
+            string ApiVersion = "2";
+            return $"/param{ApiVersion}/1/{ApiBaseName}/alibaba.logistics.OpQueryLogisticCompanyList.offline";
         }
 
         /// <summary>

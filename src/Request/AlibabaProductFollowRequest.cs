@@ -17,9 +17,8 @@ namespace AlibabaSDK.Request
         public string GetApiName()
         {
             string ApiBaseName = "com.alibaba.product";
-            string ApiApiVersion = "2";
-            string ApiApiName = $"/param{ApiApiVersion}/1/{ApiBaseName}/alibaba.product.follow";
-            return ApiApiName;
+            string ApiVersion = "2";
+            return $"/param{ApiVersion}/1/{ApiBaseName}/alibaba.product.follow";
         }
 
         /// <summary>

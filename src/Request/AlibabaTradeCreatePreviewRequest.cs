@@ -23,7 +23,7 @@ namespace AlibabaSDK.Request
         {
             // A fixed path, not assembled from version and namespace parts like most requests
             // here.
-            return $"/param2/1/com.alibaba.trade/alibaba.createOrder.preview";
+            return "/param2/1/com.alibaba.trade/alibaba.createOrder.preview";
         }
 
         /// <summary>

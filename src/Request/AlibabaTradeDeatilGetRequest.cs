@@ -17,9 +17,8 @@ namespace AlibabaSDK.Request
         public string GetApiName()
         {
             string ApiBaseName = "com.alibaba.trade";
-            string ApiApiVersion = "2";
-            string ApiApiName = $"/param{ApiApiVersion}/1/{ApiBaseName}/alibaba.trade.get.buyerView";
-            return ApiApiName;
+            string ApiVersion = "2";
+            return $"/param{ApiVersion}/1/{ApiBaseName}/alibaba.trade.get.buyerView";
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace AlibabaSDK.Request
         public string GetApiName()
         {
             // A fixed path under com.alibaba.fenxiao, not assembled from parts.
-            return $"/param2/1/com.alibaba.fenxiao/alibaba.pifatuan.product.detail.list";
+            return "/param2/1/com.alibaba.fenxiao/alibaba.pifatuan.product.detail.list";
         }
 
         public Dictionary<string, object> GetParameters()

@@ -13,7 +13,7 @@ namespace AlibabaSDK.Request
 
         public string GetApiName()
         {
-            return $"/param2/1/com.alibaba.fenxiao/alibaba.pifatuan.product.list";
+            return "/param2/1/com.alibaba.fenxiao/alibaba.pifatuan.product.list";
         }
 
         /// <summary>
