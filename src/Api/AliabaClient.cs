@@ -46,10 +46,10 @@ namespace AlibabaSDK.Api
                 foreach (KeyValuePair<string, object> oItem in lstParam)
                 {
                     oUrl += ExtendUtil.IsNullOrEmpty(oUrl) ? "?" : "&";
-                    var t1 = oItem.Value?.GetType() ?? typeof(object);
+                    var valueType = oItem.Value?.GetType() ?? typeof(object);
 
-                    //非基础类型
-                    if ("string,long,int,douber,decimal".Contains(t1.Name.ToLower()))
+                    //基础类型
+                    if ("string,long,int,douber,decimal".Contains(valueType.Name.ToLower()))
                     {
                         oUrl += $"{oItem.Key}={ExtendUtil.ToUrlEncode(oItem.Value.ToString(), null)}";
                     }
@@ -96,9 +96,9 @@ namespace AlibabaSDK.Api
             List<string> lst = new List<string>();
             foreach (var item in paramDic)
             {
-                var t1 = item.Value?.GetType() ?? typeof(object);
-                //非基础类型
-                if ("string,long,int,douber,decimal".Contains(t1.Name.ToLower()))
+                var valueType = item.Value?.GetType() ?? typeof(object);
+                //基础类型
+                if ("string,long,int,douber,decimal".Contains(valueType.Name.ToLower()))
                 {
                     lst.Add(item.Key + item.Value.ToString());
                 }
@@ -140,7 +140,6 @@ namespace AlibabaSDK.Api
             }
             catch (Exception)
             {
-                newStream = null;
                 Console.Write("连接服务器失败!");
                 throw;
             }
