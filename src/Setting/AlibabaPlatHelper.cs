@@ -10,7 +10,7 @@ namespace AlibabaSDK.Setting
     public class AlibabaPlatHelper
     {
         /// <summary>
-        /// //消息验签
+        /// 消息验签
         /// </summary>
         /// <param name="message"></param>
         /// <param name="aop_signature"></param>
@@ -28,13 +28,8 @@ namespace AlibabaSDK.Setting
             // Upper-case hex with the dashes removed, so bytes 0x0A,0xFF give "0AFF". A SHA-1
             // digest always gives 40 characters.
             var test_sign_str = BitConverter.ToString(pwByte).Replace("-", "").ToUpper();
-            bool flag = false;
             // Ordinal, case-sensitive comparison. A lowercase or null signature returns false.
-            if (test_sign_str == aop_signature)
-            {
-                flag = true;
-            }
-            return flag;
+            return test_sign_str == aop_signature;
         }
     }
 }
