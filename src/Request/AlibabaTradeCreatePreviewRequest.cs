@@ -6,8 +6,8 @@ using System.Collections.Generic;
 namespace AlibabaSDK.Request
 {
     /// <summary>
-    /// 通过此API可预览订单相关信息，包括运费、达到时延、优惠价格等信息。通过此API可以让总之在下单之前知道相关重要的订单支付信息。
-    /// 如果系统检测到当前总之存在风险的情况下，会下单失败，错误码是"risk_control_check_not_pass"。建议您在下单前，增加createPreview接口，在确认买家和预览信息OK之后在下单。
+    /// 通过此API可预览订单相关信息，包括运费、达到时延、优惠价格等信息。通过此API可以让买家在下单之前知道相关重要的订单支付信息。
+    /// 如果系统检测到当前买家存在风险的情况下，会下单失败，错误码是"risk_control_check_not_pass"。建议您在下单前，增加createPreview接口，在确认买家和预览信息OK之后在下单。
     /// </summary>
     public class AlibabaTradeCreatePreviewRequest: IAlibabaApiRequest<AlibabaTradeCreatePreviewResponse>
     {
